@@ -1,0 +1,84 @@
+using System;
+using System.Globalization;
+
+namespace TestToString
+{
+   public class MathHelp
+    {
+       private MathHelp()
+       {
+           if (null == o)
+           {
+               o = new object();
+           }
+       }
+       /// <summary>
+       /// Creates the single instance on first use, under a lock on o.
+       /// </summary>
+       public static MathHelp Instance
+       {
+           get
+           {
+               if (null == o)
+               {
+                   o = new object();
+               }
+
+               lock (o)
+               {
+                   if (null == o)
+                   {
+                       o = new object();
+                   }
+                   // Checked inside the lock so that concurrent first calls still create only one
+                   // instance.
+                   if (null == instance)
+                   {
+                       instance = new MathHelp();
+                   }
+                   return instance;
+               }
+               
+           }
+       }
+
+       public string RoundInt(int parmeter,int length)
+       {
+           string result = string.Empty;
+           // Rejects negative numbers as well as a non-positive width, so the padded text never
+           // carries a minus sign.
+           if (length <=0||parmeter<0)
+           {
+               throw new Exception("Length is letter than zero.");
+           }
+           // A width below the digit count does not truncate, so 189 with width 2 stays "189".
+           result = parmeter.ToString("D"+length, CultureInfo.CurrentUICulture);
+          return result;
+       }
+
+       public string RoundDoubleUseMath(double parmeter, MidpointRounding mdipoint, int precision)
+       {
+           string result = string.Empty;
+           // Math.Round throws ArgumentOutOfRangeException for a precision outside 0 to 15.
+           result = Math.Round(parmeter, precision, mdipoint).ToString();
+           return result;
+       }
+
+       public string RoundDoubleUseToString(double parmeter, int precision)
+       {
+           string result = string.Empty;
+           // Precision 2 gives the format "F2", so 189.9555 prints as "189.96".
+           string format = "F" + precision;
+           result=parmeter.ToString(format,System.Globalization.CultureInfo.CurrentUICulture);
+           return result;
+       }
+
+       private static MathHelp instance = null;
+       private static object o = new object();
+    }
+
+   public class CultrueInfoEnum
+   {
+       public static  readonly CultureInfo  DefaultCultrueInfo =CultureInfo.CurrentUICulture;
+   }
+}
