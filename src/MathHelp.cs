@@ -69,7 +69,7 @@ namespace TestToString
            string result = string.Empty;
            // Precision 2 gives the format "F2", so 189.9555 prints as "189.96".
            string format = "F" + precision;
-           result=parmeter.ToString(format,System.Globalization.CultureInfo.CurrentUICulture);
+           result=parmeter.ToString(format,System.Globalization.CultureInfo.CurrentCulture);
            return result;
        }
 

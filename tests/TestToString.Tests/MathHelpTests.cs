@@ -54,9 +54,9 @@ namespace TestToString.Tests
         }
 
         [Fact]
-        public void RoundDoubleUseToStringFormatsInTheUICulture()
+        public void RoundDoubleUseToStringFormatsInTheCurrentCulture()
         {
-            CultureInfo.CurrentUICulture = new CultureInfo("de-DE");
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             Assert.Equal("189,96", MathHelp.Instance.RoundDoubleUseToString(189.9555, 2));
         }
     }
