@@ -7,28 +7,28 @@ namespace TestToString
     {
        private MathHelp()
        {
-           if (null == o)
+           if (null == syncRoot)
            {
-               o = new object();
+               syncRoot = new object();
            }
        }
        /// <summary>
-       /// Creates the single instance on first use, under a lock on o.
+       /// Creates the single instance on first use, under a lock on syncRoot.
        /// </summary>
        public static MathHelp Instance
        {
            get
            {
-               if (null == o)
+               if (null == syncRoot)
                {
-                   o = new object();
+                   syncRoot = new object();
                }
 
-               lock (o)
+               lock (syncRoot)
                {
-                   if (null == o)
+                   if (null == syncRoot)
                    {
-                       o = new object();
+                       syncRoot = new object();
                    }
                    // Checked inside the lock so that concurrent first calls still create only one
                    // instance.
@@ -74,7 +74,7 @@ namespace TestToString
        }
 
        private static MathHelp instance = null;
-       private static object o = new object();
+       private static object syncRoot = new object();
     }
 
    public class CultrueInfoEnum
