@@ -77,8 +77,8 @@ namespace TestToString
        private static object syncRoot = new object();
     }
 
-   public class CultrueInfoEnum
+   public class CultureInfoEnum
    {
-       public static  readonly CultureInfo  DefaultCultrueInfo =CultureInfo.CurrentUICulture;
+       public static  readonly CultureInfo  DefaultCultureInfo =CultureInfo.CurrentUICulture;
    }
 }
