@@ -44,7 +44,6 @@ namespace TestToString
 
        public string RoundInt(int value,int length)
        {
-           string result = string.Empty;
            // Rejects negative numbers as well as a non-positive width, so the padded text never
            // carries a minus sign.
            if (length <=0||value<0)
@@ -52,25 +51,20 @@ namespace TestToString
                throw new Exception("Length is letter than zero.");
            }
            // A width below the digit count does not truncate, so 189 with width 2 stays "189".
-           result = value.ToString("D"+length, CultureInfo.CurrentUICulture);
-          return result;
+           return value.ToString("D"+length, CultureInfo.CurrentUICulture);
        }
 
        public string RoundDoubleUseMath(double value, MidpointRounding midpoint, int precision)
        {
-           string result = string.Empty;
            // Math.Round throws ArgumentOutOfRangeException for a precision outside 0 to 15.
-           result = Math.Round(value, precision, midpoint).ToString();
-           return result;
+           return Math.Round(value, precision, midpoint).ToString();
        }
 
        public string RoundDoubleUseToString(double value, int precision)
        {
-           string result = string.Empty;
            // Precision 2 gives the format "F2", so 189.9555 prints as "189.96".
            string format = "F" + precision;
-           result=value.ToString(format,System.Globalization.CultureInfo.CurrentCulture);
-           return result;
+           return value.ToString(format,CultureInfo.CurrentCulture);
        }
 
        private static MathHelp instance = null;
